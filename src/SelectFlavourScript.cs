@@ -18,7 +18,7 @@ public class SelectFlavourScript : MonoBehaviour {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().button();
         // The chocolate cake stores 0 and the chocolate topping stores 1, the reverse of the
         // strawberry buttons.
-        PlayerPrefs.SetInt("selectedFlavour", 0);
+        PlayerPrefs.SetInt("renrevik", 0);
         PlayerPrefs.Save();
         Chocholate_syrup.SetActive(true);
         MAIN_MANAGER.GetComponent<MainGameScript>().NXT_PANEL(1);
@@ -28,7 +28,7 @@ public class SelectFlavourScript : MonoBehaviour {
     public void ChchoFlvr_BTN2()
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().button();
-        PlayerPrefs.SetInt("selectedFlavour", 1);
+        PlayerPrefs.SetInt("renrevik", 1);
         PlayerPrefs.Save();
 
 
@@ -41,7 +41,7 @@ public class SelectFlavourScript : MonoBehaviour {
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().button();
         Essence_Jar.SetActive(true);
-        PlayerPrefs.SetInt("selectedFlavour", 1);
+        PlayerPrefs.SetInt("renrevik", 1);
         PlayerPrefs.Save();
         // Sprites are paired by index, so BOWLSTOBARY needs at least as many entries as
         // bowlthings, and at least 13 for index 12. This loop also swaps the topping-stage sprites
@@ -64,7 +64,7 @@ public class SelectFlavourScript : MonoBehaviour {
     public void StrawbrryFlvr_BTN2()
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().button();
-        PlayerPrefs.SetInt("selectedFlavour", 0);
+        PlayerPrefs.SetInt("renrevik", 0);
         PlayerPrefs.Save();
         // Starting at 6 changes only the topping-stage bowl sprites and leaves the cake ones
         // alone.
