@@ -11,10 +11,11 @@ namespace GoogleMobileAds.Common
         string ad;
         bool loaded;
 
-        public event EventHandler<EventArgs> OnAdLoaded;
+        // The game listens to none of the ad events.
+        public event EventHandler<EventArgs> OnAdLoaded { add { } remove { } }
         public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad { add { } remove { } }
-        public event EventHandler<EventArgs> OnAdOpening;
-        public event EventHandler<EventArgs> OnAdClosed;
+        public event EventHandler<EventArgs> OnAdOpening { add { } remove { } }
+        public event EventHandler<EventArgs> OnAdClosed { add { } remove { } }
         public event EventHandler<EventArgs> OnAdLeavingApplication { add { } remove { } }
 
         public void CreateInterstitialAd(string adUnitId) => ad = $"interstitial {adUnitId}";
@@ -25,11 +26,7 @@ namespace GoogleMobileAds.Common
         public void CreateBannerView(string adUnitId, AdSize adSize, int x, int y) =>
             ad = $"banner {adUnitId} at ({x}, {y})";
 
-        public void LoadAd(AdRequest request)
-        {
-            loaded = true;
-            OnAdLoaded?.Invoke(this, EventArgs.Empty);
-        }
+        public void LoadAd(AdRequest request) => loaded = true;
 
         public bool IsLoaded() => loaded;
 
@@ -40,7 +37,6 @@ namespace GoogleMobileAds.Common
                 return;
             loaded = false;
             Show();
-            OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
 
         public void ShowBannerView()
@@ -49,11 +45,7 @@ namespace GoogleMobileAds.Common
                 Show();
         }
 
-        void Show()
-        {
-            Console.WriteLine($"Ad shown: {ad}");
-            OnAdOpening?.Invoke(this, EventArgs.Empty);
-        }
+        void Show() => Console.WriteLine($"Ad shown: {ad}");
 
         public void HideBannerView() => Console.WriteLine($"Ad hidden: {ad}");
 
