@@ -165,9 +165,11 @@ public class MainGameScript : MonoBehaviour {
 
 
         HAND[2].SetActive(false);
-        // Only the topping branch disables the butter button, which it re-enables in W8 case 1.
+        // Each branch disables its stage's butter button, so the butter goes in once; the topping
+        // one was enabled by W8 case 1.
         if (AA==false)
         {
+            BUttER.GetComponent<Button>().interactable = false;
             bowl.GetComponent<Animation>().Play("ButterBOWL2Animation");
 
         }
@@ -325,7 +327,8 @@ public class MainGameScript : MonoBehaviour {
 
     /// <summary>
     /// Each stage uses two presses, first then second mix; the check and AA pair picks one of four
-    /// W8 cases (4, 5, 7, 8).
+    /// W8 cases (4, 5, 7, 8). Each press hides the mixer button at once, so a mix cannot be started
+    /// again while one runs.
     /// </summary>
     public void MACHINE_BTN()
     {
@@ -334,6 +337,7 @@ public class MainGameScript : MonoBehaviour {
         if (check==true&&AA==false)
         {
             MACHINEBTN.GetComponent<Animation>().Stop();
+            MACHINEBTN.SetActive(false);
             check = false;
             Cake_Main.GetComponent<Animation>().Play("MACHNIE_1Animation");
             StartCoroutine(W8(4));
@@ -341,12 +345,14 @@ public class MainGameScript : MonoBehaviour {
         else if (check == false && AA == false)
         {
             MACHINEBTN.GetComponent<Animation>().Stop();
+            MACHINEBTN.SetActive(false);
             Cake_Main.GetComponent<Animation>().Play("MACHNIE_2Animation");
             StartCoroutine(W8(5));
         }
         else if (check == true && AA == true)
         {
             machnineBTN2.GetComponent<Animation>().Stop();
+            machnineBTN2.SetActive(false);
             check = false;
             Topping_main.GetComponent<Animation>().Play("MACHNIE_1Animation");
             StartCoroutine(W8(7));
@@ -354,6 +360,7 @@ public class MainGameScript : MonoBehaviour {
         else if (check == false && AA == true)
         {
             machnineBTN2.GetComponent<Animation>().Stop();
+            machnineBTN2.SetActive(false);
 
             Topping_main.GetComponent<Animation>().Play("MACHNIE_2Animation");
             StartCoroutine(W8(8));
@@ -419,6 +426,7 @@ public class MainGameScript : MonoBehaviour {
                 HAND[2].GetComponent<Image>().enabled = false;
                 OVEN.transform.GetChild(0).GetComponent<Animation>().Play();
                 OVENbtn[0].GetComponent<Button>().interactable = false;
+                OVENbtn[2].GetComponent<Button>().interactable = false;
                 // Swaps the visible item to the baked state: only baked_things[1] stays shown.
                 baked_things[0].SetActive(false);
                 baked_things[1].SetActive(true);

@@ -44,9 +44,9 @@ public class SelectFlavourScript : MonoBehaviour {
         PlayerPrefs.SetInt("renrevik", 1);
         PlayerPrefs.Save();
         // Sprites are paired by index, so BOWLSTOBARY needs at least as many entries as
-        // bowlthings, and at least 13 for index 12. This loop also swaps the topping-stage sprites
-        // from index 6 on.
-        for (int i = 0; i < bowlthings.Length; i++)
+        // bowlthings, and at least 13 for index 12. Stopping at 6 swaps only the cake-stage bowl
+        // sprites; the topping button swaps the rest.
+        for (int i = 0; i < 6; i++)
         {
            
 

@@ -142,23 +142,23 @@ public class ToppingScript : MonoBehaviour
             }
         }
         else if(this.tag == "oven"){
-            // The stages advance child 2, then 3, then 4 in hierarchy order, and each stage
-            // disables the collider's first child image. Reordering these children changes the
-            // sequence.
+            // The stages advance child 2, then 3, then 4 in hierarchy order; each stage needs the
+            // spoon loaded from the bowl (the collider's first child image) and empties it.
+            // Reordering these children changes the sequence.
             if (!this.transform.GetChild(2).GetComponent<Image>().enabled && !this.transform.GetChild(3).GetComponent<Image>().enabled && col.transform.GetChild(0).GetComponent<Image>().enabled)
             {
                 GameObject.Find("SoundManager").GetComponent<SoundManager>().chamcha_CAMEOUTs();
                 col.transform.GetChild(0).GetComponent<Image>().enabled = false;
                 this.transform.GetChild(2).GetComponent<Image>().enabled = true;
             }
-            else if (this.transform.GetChild(2).GetComponent<Image>().enabled)
+            else if (this.transform.GetChild(2).GetComponent<Image>().enabled && col.transform.GetChild(0).GetComponent<Image>().enabled)
             {
                 GameObject.Find("SoundManager").GetComponent<SoundManager>().chamcha_CAMEOUTs();
                 this.transform.GetChild(2).GetComponent<Image>().enabled = false;
                 this.transform.GetChild(3).GetComponent<Image>().enabled = true;
                 col.transform.GetChild(0).GetComponent<Image>().enabled = false;
             }
-            else if (this.transform.GetChild(3).GetComponent<Image>().enabled)
+            else if (this.transform.GetChild(3).GetComponent<Image>().enabled && col.transform.GetChild(0).GetComponent<Image>().enabled)
             {
                 GameObject.Find("SoundManager").GetComponent<SoundManager>().chamcha_CAMEOUTs();
                 this.transform.GetChild(3).GetComponent<Image>().enabled = false;

@@ -89,6 +89,7 @@ static class Scenes
         Obj("Sugar", cake, "Sugar");
         Obj("Sugar_", cake, "Sugar");
         main.BUttER = Obj("Butter", cake, "Butter");
+        main.BUttER.AddComponent<Button>();
         Obj("Butter_", cake, "Butter");
         main.Vanilla = Obj("Vanilla", cake, "Vanilla");
         main.Vanilla.AddComponent<Button>().interactable = false;

@@ -77,7 +77,9 @@ wait 5
 drag cake_ > SUGER_ (1)
 drag Spoon > bowl (1)
 drag Spoon > cake_
+drag Spoon > bowl (1)
 drag Spoon > cake_
+drag Spoon > bowl (1)
 drag Spoon > cake_
 wait 3
 ";
@@ -150,16 +152,18 @@ wait 3
     public void TheCakeStageEndsWithTheToppingChoice()
     {
         var output = Play(ChocolateCake);
-        InOrder(output, "Cake: Animation.Play(WheatBoWLAnimation)", "Cake: Animation.Play(MACHNIE_1Animation)",
+        InOrder(output, "Cake: Animation.Play(WheatBoWLAnimation)", "MACHINE button: SetActive(False)", "Cake: Animation.Play(MACHNIE_1Animation)",
             "Cake: Animation.Play(ChocholateBOWLAnimation)", "Cake: Animation.Play(BOWLtoPANAnimation)", "Cake: Animation.Play(PAN_toOvenAnimation)",
             "baked thing 1: SetActive(True)", "Cake: Animation.Play(PANovenTOtableAnimation)", "Cake: SetActive(False)", "Select topping: SetActive(True)");
+        Assert.False(Any("Butter").GetComponent<Button>().interactable);
     }
 
     [Fact]
     public void TheToppingStageSpreadsTheToppingAndOpensGarnishing()
     {
         var output = Play(ToGarnishing);
-        InOrder(output, "Topping: SetActive(True)", "Topping: Animation.Play(SugerAnimation)", "Topping: Animation.Play(MACHNIE_1Animation)",
+        InOrder(output, "Topping: SetActive(True)", "Topping: Animation.Play(SugerAnimation)", "MACHINE button (1): SetActive(False)",
+            "Topping: Animation.Play(MACHNIE_1Animation)",
             "Topping: Animation.Play(Essence_JarBOWLAnimation)", "Topping: Animation.Play(SPOONCAMEAnimation)", "Spoon: Animation.Play()",
             "Topping: SetActive(False)", "Garnishing: SetActive(True)");
         Assert.True(Any("cake_ layer 4").GetComponent<Image>().enabled);
@@ -173,6 +177,7 @@ wait 3
         InOrder(output, "Cake: Animation.Play(Essence_JarBOWLAnimation)", "Cake: Animation.Play(BOWLtoPAN23Animation)",
             "Topping: Animation.Play(ChocholateBOWLAnimation)", "Garnishing: SetActive(True)");
         Assert.Equal("strawberry 4", Any("Garnishing cake").GetComponent<Image>().sprite.name);
+        Assert.Equal("bowl thing 6", Any("bowl thing 6").GetComponent<Image>().sprite.name);
     }
 
     [Fact]

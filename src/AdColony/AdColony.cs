@@ -59,11 +59,7 @@ namespace AdColony
 		None  = 0x00000000,
 		Badge = 0x00000001,
 		Sound = 0x00000002,
-		/// <summary>
-		/// Alert equals Badge | Sound (1 | 2 = 3), so a value holding both of those flags also
-		/// tests as Alert.
-		/// </summary>
-		Alert = 0x00000003
+		Alert = 0x00000004
 	}
 
 	public enum PubServicesStatusType {
