@@ -11,11 +11,11 @@ using UnityEngine.SceneManagement;
 public class MainGameScript : MonoBehaviour {
 
     /// <summary>
-    /// AA is false during the cake stage and true once NXT_PANEL(0) has moved on to the topping
-    /// stage; most handlers branch on it to pick the cake or topping objects. check2 becomes true
-    /// only after the oven has baked (W8 case 6).
+    /// toppingStage is false during the cake stage and true once NXT_PANEL(0) has moved on to the
+    /// topping stage; most handlers branch on it to pick the cake or topping objects. cakeBaked
+    /// becomes true only after the oven has baked (W8 case 6).
     /// </summary>
-    bool check2 , AA ;
+    bool cakeBaked , toppingStage ;
     public GameObject[] HAND;
     public GameObject[] OVENbtn;
     public GameObject[] baked_things;
@@ -24,10 +24,10 @@ public class MainGameScript : MonoBehaviour {
     public GameObject bowl, bowl2,MACHINEBTN,Baked_Cake, OVEN , PanPosTOTABLE,fade, Topping_main,machnineBTN2;
     public GameObject select_CAKE, select_topping, Garnishing_Main, BTNS_MAINGAME, Pause_PANEL, MUSICBanSign;
     /// <summary>
-    /// check is true until the first mixer press of a stage, so the next press runs the second
+    /// firstMix is true until the first mixer press of a stage, so the next press runs the second
     /// mixer step; NXT_PANEL(0) sets it back to true for the topping stage.
     /// </summary>
-    bool check = true, musicCHk = true;
+    bool firstMix = true, musicOn = true;
 
     void Update()
     {
@@ -54,11 +54,11 @@ public class MainGameScript : MonoBehaviour {
     {
         switch (a)
         {
-            // AA and check must flip before the waits so that later taps already take the topping
-            // branches.
+            // toppingStage and firstMix must flip before the waits so that later taps already take the
+            // topping branches.
             case 0:
-                AA = true;
-                 check = true;
+                toppingStage = true;
+                 firstMix = true;
                 // The 3 second wait lets the last cake animation finish before the screen fades.
                 yield return new WaitForSeconds(3f);
                 // The fade object covers the screen for 0.5 s on each side of the panel swap, so
@@ -130,7 +130,7 @@ public class MainGameScript : MonoBehaviour {
         // The hint hand is hidden while the egg animation runs; W8(1) shows it again with the next
         // hint.
         HAND[2].SetActive(false);
-        if (AA==false)
+        if (toppingStage==false)
         {
             EggS.GetComponent<Button>().interactable = false;
             Egg_animation.SetActive(true);
@@ -167,13 +167,13 @@ public class MainGameScript : MonoBehaviour {
         HAND[2].SetActive(false);
         // Each branch disables its stage's butter button, so the butter goes in once; the topping
         // one was enabled by W8 case 1.
-        if (AA==false)
+        if (toppingStage==false)
         {
             BUttER.GetComponent<Button>().interactable = false;
             bowl.GetComponent<Animation>().Play("ButterBOWL2Animation");
 
         }
-        else if (AA==true)
+        else if (toppingStage==true)
         {
             GameObject.Find("Butter (1)").GetComponent<Button>().interactable = false;
 
@@ -238,7 +238,7 @@ public class MainGameScript : MonoBehaviour {
                 // start twice.
                 OVENbtn[2].GetComponent<Button>().interactable = false;
                 // From here, opening the oven takes the cake out rather than putting it in.
-                check2 = true;
+                cakeBaked = true;
 
                 OVEN.transform.GetChild(0).GetComponent<Image>().enabled = false;
                 break;
@@ -270,7 +270,7 @@ public class MainGameScript : MonoBehaviour {
             // Case 1 re-enables the next ingredient after the eggs: vanilla in the cake stage,
             // butter in the topping stage.
             case 1:
-                if (AA == false)
+                if (toppingStage == false)
                 {
                     yield return new WaitForSeconds(2f);
                     Egg_animation.SetActive(false);
@@ -305,7 +305,7 @@ public class MainGameScript : MonoBehaviour {
 
                 // The mixer button that appears depends on the stage: MACHINEBTN for cake,
                 // machnineBTN2 for topping.
-                if (AA==false)
+                if (toppingStage==false)
                 {
                     Cake_Main.GetComponent<Animation>().Play("butterBACKAnimation");
                     yield return new WaitForSeconds(0.2f);
@@ -313,7 +313,7 @@ public class MainGameScript : MonoBehaviour {
 
                 }
 
-                else if (AA == true)
+                else if (toppingStage == true)
                 {
                     GameObject.Find("Butter (1)").GetComponent<Animation>().Play("BUtterBACKAnimation");
                     machnineBTN2.SetActive(true);
@@ -326,38 +326,38 @@ public class MainGameScript : MonoBehaviour {
     #region MachineBTN
 
     /// <summary>
-    /// Each stage uses two presses, first then second mix; the check and AA pair picks one of four
-    /// W8 cases (4, 5, 7, 8). Each press hides the mixer button at once, so a mix cannot be started
-    /// again while one runs.
+    /// Each stage uses two presses, first then second mix; the firstMix and toppingStage pair picks
+    /// one of four W8 cases (4, 5, 7, 8). Each press hides the mixer button at once, so a mix cannot
+    /// be started again while one runs.
     /// </summary>
     public void MACHINE_BTN()
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().MACHINE_sound();
 
-        if (check==true&&AA==false)
+        if (firstMix==true&&toppingStage==false)
         {
             MACHINEBTN.GetComponent<Animation>().Stop();
             MACHINEBTN.SetActive(false);
-            check = false;
+            firstMix = false;
             Cake_Main.GetComponent<Animation>().Play("MACHNIE_1Animation");
             StartCoroutine(W8(4));
         }
-        else if (check == false && AA == false)
+        else if (firstMix == false && toppingStage == false)
         {
             MACHINEBTN.GetComponent<Animation>().Stop();
             MACHINEBTN.SetActive(false);
             Cake_Main.GetComponent<Animation>().Play("MACHNIE_2Animation");
             StartCoroutine(W8(5));
         }
-        else if (check == true && AA == true)
+        else if (firstMix == true && toppingStage == true)
         {
             machnineBTN2.GetComponent<Animation>().Stop();
             machnineBTN2.SetActive(false);
-            check = false;
+            firstMix = false;
             Topping_main.GetComponent<Animation>().Play("MACHNIE_1Animation");
             StartCoroutine(W8(7));
         }
-        else if (check == false && AA == true)
+        else if (firstMix == false && toppingStage == true)
         {
             machnineBTN2.GetComponent<Animation>().Stop();
             machnineBTN2.SetActive(false);
@@ -370,7 +370,7 @@ public class MainGameScript : MonoBehaviour {
 
     #region Oven
     /// <summary>
-    /// a: 0 opens the oven door, 1 closes it, 2 starts baking. check2 makes case 0 take the cake
+    /// a: 0 opens the oven door, 1 closes it, 2 starts baking. cakeBaked makes case 0 take the cake
     /// out after baking instead of putting the pan in.
     /// </summary>
     public void OVEN_BTN(int a)
@@ -393,7 +393,7 @@ public class MainGameScript : MonoBehaviour {
                 // The oven becomes the drop target for the pan until the cake is baked.
                 OVEN.AddComponent<CakeScript>();
 
-                if (check2==true)
+                if (cakeBaked==true)
                 {
                     HAND[0].GetComponent<Image>().enabled = true;
 
@@ -414,7 +414,7 @@ public class MainGameScript : MonoBehaviour {
 
 
                 // Before baking, closing the door hints at and enables the bake button.
-                if (check2==false)
+                if (cakeBaked==false)
                 {
                     HAND[2].GetComponent<Image>().enabled = true;
 
@@ -448,19 +448,19 @@ public class MainGameScript : MonoBehaviour {
     public void Music_BTN()
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().Small_BTNs();
-        // musicCHk follows whether the MusicManager AudioSource is on; the ban sign shows when it
+        // musicOn follows whether the MusicManager AudioSource is on; the ban sign shows when it
         // is off.
-        if (musicCHk==true)
+        if (musicOn==true)
         {
             GameObject.Find("MusicManager").GetComponent<AudioSource>().enabled = false;
-            musicCHk = false;
+            musicOn = false;
             MUSICBanSign.SetActive(true);
 
         }
         else
         {
             GameObject.Find("MusicManager").GetComponent<AudioSource>().enabled = true;
-            musicCHk = true;
+            musicOn = true;
             MUSICBanSign.SetActive(false);
 
         }
