@@ -11,7 +11,7 @@ public class DragingScript : MonoBehaviour, IBeginDragHandler, IDragHandler, IEn
     public void OnBeginDrag(PointerEventData eventData)
     {
         // The start point is stored so the item springs back when it is dropped.
-        startPosition = (Vector2)transform.position;
+        startPosition = transform.position;
     }
 
     public void OnDrag(PointerEventData eventData)
