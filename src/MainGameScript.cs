@@ -383,7 +383,6 @@ public class MainGameScript : MonoBehaviour {
                 HAND[2].GetComponent<Image>().enabled = false;
 
                 HAND[0].SetActive(true);
-                HAND[0].SetActive(true);
                 HAND[0].GetComponent<Animation>().Play("PANtoOVENAnimation");
 
                 OVENbtn[0].SetActive(false);
