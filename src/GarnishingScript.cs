@@ -19,7 +19,7 @@ public class GarnishingScript : MonoBehaviour
     public Sprite[] Garnishing_things;
     GameObject GO;
     bool EATup;
-    int a;
+    int barIndex;
 
     /// <summary>
     /// While eat mode is on, each release drops a bite image under BITEPOS at the pointer.
@@ -97,20 +97,20 @@ public class GarnishingScript : MonoBehaviour
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().Small_BTNs();
 
-        BAR_BTN[a].SetActive(false);
+        BAR_BTN[barIndex].SetActive(false);
 
-        a = a + 1;
+        barIndex = barIndex + 1;
 
         // Going past the last button wraps to index 0.
         try
         {
 
-            BAR_BTN[a].SetActive(true);
+            BAR_BTN[barIndex].SetActive(true);
         }
         catch (System.IndexOutOfRangeException)
         {
-            a = 0;
-            BAR_BTN[a].SetActive(true);
+            barIndex = 0;
+            BAR_BTN[barIndex].SetActive(true);
         }
     }
 
@@ -120,18 +120,18 @@ public class GarnishingScript : MonoBehaviour
         GameObject.Find("SoundManager").GetComponent<SoundManager>().Small_BTNs();
 
 
-        BAR_BTN[a].SetActive(false);
-        a = a - 1;
+        BAR_BTN[barIndex].SetActive(false);
+        barIndex = barIndex - 1;
         try
         {
-            BAR_BTN[a].SetActive(true);
+            BAR_BTN[barIndex].SetActive(true);
 
         }
         catch (System.IndexOutOfRangeException)
         {
             // Wrapping backwards assumes BAR_BTN holds 14 entries, indices 0 to 13.
-            a = 13;
-            BAR_BTN[a].SetActive(true);
+            barIndex = 13;
+            BAR_BTN[barIndex].SetActive(true);
         }
     }
 
